@@ -1,0 +1,155 @@
+using UnityEngine;
+using System.Collections;
+
+public class BIRDCONTROLLER : MonoBehaviour {
+	
+	 float BirdSpeed = 4;
+	public static bool fly = false;
+    private float birdHeight;
+    float xaxis, xaxisDash;
+    public static bool button_pressed_left = false;
+    public static bool button_pressed_right = false;
+    public static bool left = false;
+    public static bool right = false;
+    bool face2Right = true;
+    public float width;
+    public float height;
+    public float pageResX;
+	public static float x;
+	int counter2=0;
+	
+	public static GameObject boosterVarControl;
+	public static bool r=false;
+    public GameObject _boneEffectParticle;
+    GameObject _boneEffect;
+    GameObject _obs;
+    GameObject _controlRef;
+    public int digitValue;
+
+    // Use this for initialization
+    void Start () {
+        _obs = gameObject;
+
+        // Needs mainHandler.bird to be assigned before this Start runs; it switches physics on for
+        // that bird.
+        mainHandler.bird.gameObject.GetComponent<Rigidbody>().isKinematic = false;
+        _controlRef = gameObject;
+        pageResX = Screen.width;
+        _obs.GetComponent<animateFlip>().frames = _obs.GetComponent<animateFlip>().idleLeft;
+        boosterVarControl = GameObject.FindGameObjectWithTag("Player");
+        guiControl.buttonwidth = 0;
+	}
+	// Update is called once per frame
+	void Update () 
+    {
+
+		height=Screen.height;
+		
+        pageResX = Screen.width;
+		
+		float xax = (this.gameObject.transform.position - Camera.main.transform.position).z;
+        // The z offset is thrown away; the limit is x*20+8 times guiControl.zval. If zval is still
+        // 0, xaxisDash is 0 and moves are allowed only in one direction from the centre.
+        xax = this.gameObject.transform.position.x * 20 + 8;
+		
+		xaxis = (xax);
+		xaxis = xaxis * guiControl.zval;
+		
+		xaxisDash = (xax);
+		xaxisDash = xaxisDash * guiControl.zval;
+		 // Flight needs both fly and birdBool, unlike the adv version; every frame it forces
+		 // upward velocity BirdSpeed with gravity on.
+		 if (BIRDCONTROLLER.fly == true && mainHandler.birdBool == true)
+		{			
+			// counter2 makes the audio source turn on just once, the first frame that flying is
+			// allowed, and it is never turned off here.
+			if(counter2==0)
+			{
+				counter2=counter2+1;
+				GetComponent<AudioSource>().enabled=true;
+			}			
+			
+			
+			
+            GetComponent<Rigidbody>().useGravity = true;
+			
+		
+
+			GetComponent<Rigidbody>().velocity = new Vector3(0, BirdSpeed, 0);
+		}
+        else if (mainHandler.birdBool == true)
+		{		
+		
+		
+            GetComponent<Rigidbody>().useGravity = false;
+		
+			_obs.GetComponent<animateFlip>().frame = 0;
+		}
+		
+		
+		birdHeight=_obs.transform.position.y;
+		
+		if(BIRDCONTROLLER.left)
+		{
+			boosterVarControl.GetComponent<animateFlip>().frames = boosterVarControl.GetComponent<animateFlip>().idleLeft;
+			_obs.GetComponent<animateFlip>().frames = _obs.GetComponent<animateFlip>().flyLeft;
+			if(face2Right)
+			{	
+				x = transform.localScale.x;
+				// Adding -x leaves scale.x at 0; because x is a static shared with
+				// BIRDCONTROLLERadv, the right turn restores the value stored most recently by
+				// either class.
+				transform.localScale+=new Vector3(-x,0,0);
+				face2Right = false;
+			}
+		}
+		
+		if(BIRDCONTROLLER.right)
+		{
+			
+			boosterVarControl.GetComponent<animateFlip>().frames = boosterVarControl.GetComponent<animateFlip>().idleRight;
+			_obs.GetComponent<animateFlip>().frames = _obs.GetComponent<animateFlip>().flyRight;
+			if(!face2Right)
+			{		
+				
+				transform.localScale+=new Vector3(x,0,0);
+				face2Right = true;
+			}
+		}
+		
+		
+		
+		// Moves 3 units per second while the position is still inside ±xaxisDash.
+		if(BIRDCONTROLLER.button_pressed_left)
+		 {
+			if(_obs.transform.position.x>-xaxisDash)
+			
+		_obs.transform.Translate(-3.0f*Time.deltaTime,0,0);
+		
+		}
+		
+		if(BIRDCONTROLLER.button_pressed_right)
+		 {
+			if(_obs.transform.position.x<xaxisDash)
+				_obs.transform.Translate(3.0f*Time.deltaTime,0,0);
+			
+		}
+		
+		// The bird is clamped to half of the camera's orthographic size.
+		if(birdHeight>=(Camera.main.orthographicSize/2)) {
+			
+			_obs.transform.position=new Vector3(_obs.transform.position.x,Camera.main.orthographicSize/2,_obs.transform.position.z);
+		}
+				
+	}
+
+    IEnumerator BoneEffect(float _sec)
+    {
+        _boneEffect = (GameObject)Instantiate(_boneEffectParticle);
+        _boneEffect.SetActive(true);
+        _boneEffect.transform.position = _obs.transform.position;
+
+        yield return new WaitForSeconds(_sec);
+        Destroy(_boneEffect.gameObject);
+    }
+}

@@ -1,0 +1,146 @@
+using UnityEngine;
+using System.Collections;
+
+public class BIRDCONTROLLERadv : MonoBehaviour
+{
+	
+	float BirdSpeed = 4;
+	public static bool fly = false;
+	private float birdHeight;
+	float xaxis,xaxisDash;
+	public static bool button_pressed_left=false;
+	public static bool button_pressed_right=false;
+	public static bool left=false;
+	public static bool right=false;
+	bool face2Right = true;	
+	public float width;
+	public float height;
+	public float pageResX;
+    public GameObject _boneEffectParticle;
+	public static float x;
+	
+	public static GameObject boosterVarControl;
+	public static bool r=false;
+	
+	GameObject _boneEffect;
+	GameObject _obs;
+	GameObject _controlRef;
+	public int digitValue;
+
+
+  
+    void Start()
+    {
+        _obs = gameObject;
+
+        // Reads the shared tinyBird from mainHandler, so that reference must be set before this
+        // Start runs.
+        mainHandler.tinyBird.gameObject.GetComponent<Rigidbody>().isKinematic = false;
+        _controlRef = gameObject;
+        pageResX = Screen.width;
+        _obs.GetComponent<animateFlipAdv>().frames = _obs.GetComponent<animateFlipAdv>().idleLeft;
+        boosterVarControl = GameObject.FindGameObjectWithTag("Player");
+        guiControl.buttonwidth = 0;
+    }
+	
+	
+	void Update ()
+	{
+	height=Screen.height;
+		
+	        pageResX = Screen.width;
+		
+		float xax = (this.gameObject.transform.position - Camera.main.transform.position).z;
+        // The camera-depth value is overwritten at once; the limit depends only on current x. With
+        // x=1 and zval=2, xax=28 and the limit is 56.
+        xax = this.gameObject.transform.position.x * 20 + 8;
+		xaxis = (xax);
+		xaxis = xaxis * guiControl.zval;
+		xaxisDash = (xax);
+		xaxisDash = xaxisDash * guiControl.zval;
+		
+		
+      // fly takes priority: while it is set, an upward velocity of BirdSpeed is forced every
+      // frame. Gravity is turned off again only when tinyBirdBool is true.
+      if (BIRDCONTROLLERadv.fly == true)
+		{
+			
+            GetComponent<Rigidbody>().useGravity = true;
+			GetComponent<Rigidbody>().velocity = new Vector3(0, BirdSpeed, 0);
+		}
+        else if (mainHandler.tinyBirdBool == true)
+		{
+			
+           GetComponent<Rigidbody>().useGravity = false;
+			_obs.GetComponent<animateFlipAdv>().frame = 0;
+		}
+		
+		
+		birdHeight=_obs.transform.position.y;
+		
+		if(BIRDCONTROLLERadv.left)
+		{
+			boosterVarControl.GetComponent<animateFlipAdv>().frames = boosterVarControl.GetComponent<animateFlipAdv>().idleLeft;
+			_obs.GetComponent<animateFlipAdv>().frames = _obs.GetComponent<animateFlipAdv>().flyLeft;
+			// Flipping adds -x to scale.x, making it 0 rather than negative; x is static and
+			// shared with BIRDCONTROLLER, so the later +x restores whatever value was stored last.
+			if(face2Right)
+			{	
+				x = transform.localScale.x;
+				transform.localScale+=new Vector3(-x,0,0);
+				face2Right = false;
+			}
+		}
+		
+		if(BIRDCONTROLLERadv.right)
+		{
+			boosterVarControl.GetComponent<animateFlipAdv>().frames = boosterVarControl.GetComponent<animateFlipAdv>().idleRight;
+			_obs.GetComponent<animateFlipAdv>().frames =_obs.GetComponent<animateFlipAdv>().flyRight;
+			if(!face2Right)
+			{		
+				
+				transform.localScale+=new Vector3(x,0,0);
+				face2Right = true;
+			}
+		}
+		
+		
+		// Horizontal motion is 3 units per second, scaled by deltaTime, and is allowed only while
+		// x stays inside ±xaxisDash.
+		if(BIRDCONTROLLERadv.button_pressed_left)
+		 {
+			if(_obs.transform.position.x>-xaxisDash)
+		_obs.transform.Translate(-3.0f*Time.deltaTime,0,0);
+		}
+		
+		if(BIRDCONTROLLERadv.button_pressed_right)
+		 {
+			if(_obs.transform.position.x<xaxisDash)
+				_obs.transform.Translate(3.0f*Time.deltaTime,0,0);
+			
+		}
+		
+		// Caps height at half the orthographic size, so the bird can never rise higher than that
+		// on screen.
+		if(birdHeight>=(Camera.main.orthographicSize/2)) {
+			
+			_obs.transform.position=new Vector3(_obs.transform.position.x,Camera.main.orthographicSize/2,_obs.transform.position.z);
+		}
+		
+	}
+	
+	
+
+    /// <summary>
+    /// Spawns the particle at the bird's position and destroys it after _sec seconds.
+    /// </summary>
+    IEnumerator BoneEffect(float _sec)
+    {
+        _boneEffect = (GameObject)Instantiate(_boneEffectParticle);
+        _boneEffect.SetActive(true);
+        _boneEffect.transform.position = _obs.transform.position;
+
+        yield return new WaitForSeconds(_sec);
+        Destroy(_boneEffect.gameObject);
+    }
+}
