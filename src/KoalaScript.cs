@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class KoalaScript : MonoBehaviour {
+
+	public static bool koalajump = false;
+
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// the flip-book of the tiny bird, read by BIRDCONTROLLERadv
+public class animateFlipAdv : animateFlip {
+}
