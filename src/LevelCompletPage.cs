@@ -29,7 +29,7 @@ public class LevelCompletPage : MonoBehaviour
 		iTween.ScaleFrom(_moregames.gameObject, iTween.Hash("x",0, "y",1, "z",1, "time",0.5, "delay",1.8f, "easetype", "easeOutQuint"));
 		print("level Number is : " + Status.currentlevel);
 		// From here on, currentlevel is one past the finished level. Next uses it as is, and Retry
-		// subtracts one. Finishing level 2 gives 3, so Next loads MilitaryTruckMission and Retry
+		// subtracts one. Finishing level 2 gives 3, so Next loads SchoolBusMission and Retry
 		// sets "level2".
 		Status.currentlevel++;
 		// This only raises the unlock count, so replaying an earlier level never relocks later
@@ -52,11 +52,11 @@ public class LevelCompletPage : MonoBehaviour
 					// Values outside 1 to 8 match no branch, so no mission scene is requested
 					// after Loading.
 					if(Status.currentlevel == 1) {
-						Application.LoadLevel("AmbulanceMission");
-					} else if(Status.currentlevel == 2) {
-						Application.LoadLevel("SchoolBusMission");
-					} else if(Status.currentlevel == 3) {
 						Application.LoadLevel("MilitaryTruckMission");
+					} else if(Status.currentlevel == 2) {
+						Application.LoadLevel("AmbulanceMission");
+					} else if(Status.currentlevel == 3) {
+						Application.LoadLevel("SchoolBusMission");
 					} else if(Status.currentlevel == 4) {
 						Application.LoadLevel("GirlSaveMission");
 					} else if(Status.currentlevel == 5) {

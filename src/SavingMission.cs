@@ -23,6 +23,7 @@ public class SavingMission : MonoBehaviour {
            if (Physics.Raycast(_ray, out _rayCasthit, 10000)) {
               if (_rayCasthit.collider.gameObject.name =="StartBtn") {
                Loading.levelName="level"+levelNum;
+               Status.currentlevel=levelNum;
                Application.LoadLevel("Loading");
               }
            }

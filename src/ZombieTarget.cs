@@ -11,7 +11,8 @@ public class ZombieTarget : MonoBehaviour
 	void Start ()
 	{
 		lvlCompleteBool = false;
-		
+		Status.zombieCount = 0;
+		Status.levelScore = 0;
 	}
 	
 	void Update ()
