@@ -17,10 +17,6 @@ namespace UnityEngine
 
 	public static class GUIUtility
 	{
-		public static void RotateAroundPivot(float angle, Vector2 pivot)
-		{
-			GUI.matrix.angle += angle;
-			GUI.matrix.pivot = pivot;
-		}
+		public static void RotateAroundPivot(float angle, Vector2 pivot) { GUI.matrix.angle += angle; }
 	}
 }
