@@ -47,6 +47,14 @@ public static class Scenes
 		return new GameObject(name).AddComponent<T>();
 	}
 
+	/// <summary>The background, title and bottom bar every page animates.</summary>
+	static void Decor(string background, out GameObject bg, out GameObject title, out GameObject downBar)
+	{
+		bg = Make(background, 0, 0);
+		title = Make("title", 0, 2);
+		downBar = Make("downBar", 0, -2.6f);
+	}
+
 	static Texture2D[] Blank(string name)
 	{
 		return new[] { new Texture2D { name = name + "1" }, new Texture2D { name = name + "2" } };
@@ -56,10 +64,8 @@ public static class Scenes
 	{
 		Engine.scenes["MenuPage"] = () => {
 			MenuPage page = Page<MenuPage>("MenuPage");
-			page._menuBg = Make("menuBg", 0, 0);
-			page._title = Make("title", 0, 2);
+			Decor("menuBg", out page._menuBg, out page._title, out page._downBar);
 			page._bulletBg = Make("bulletBg", -3, 0);
-			page._downBar = Make("downBar", 0, -2.6f);
 			page._playBtn = Button("playbtn", 0, -1.5f);
 			page._settingBtn = Button("settingbtn", 4, 0.5f);
 			page._storeBtn = Button("storebtn", 4, -0.5f);
@@ -67,18 +73,14 @@ public static class Scenes
 		};
 		Engine.scenes["SettingPage"] = () => {
 			SettingPage page = Page<SettingPage>("SettingPage");
-			page._settingBg = Make("settingBg", 0, 0);
-			page._title = Make("title", 0, 2);
-			page._downBar = Make("downBar", 0, -2.6f);
+			Decor("settingBg", out page._settingBg, out page._title, out page._downBar);
 			page._soundBtn = Button("soundbtn", 2.2f, 2.5f, 1);
 			page._homebtn = Button("homebtn", 3.4f, 2.5f, 1);
 			page._moregamesBtn = Button("moregamesbtn", 4.6f, 2.5f, 1);
 		};
 		Engine.scenes["SelectLevelPage"] = () => {
 			SelectLevelPage page = Page<SelectLevelPage>("SelectLevelPage");
-			page._SLBg = Make("SLBg", 0, 0);
-			page._title = Make("title", 0, 2);
-			page._downBar = Make("downBar", 0, -2.6f);
+			Decor("SLBg", out page._SLBg, out page._title, out page._downBar);
 			page._homeBtn = Button("homebtn", 3.4f, 2.5f, 1);
 			page._moregames = Button("moregamesbtn", 4.6f, 2.5f, 1);
 			page.prewBtn = Button("PrewBtn", -4.5f, -2.2f, 1);
@@ -108,9 +110,7 @@ public static class Scenes
 		for (int i = 1; i <= 8; i++) Engine.scenes["level" + i] = Level;
 		Engine.scenes["LevelCompletePage"] = () => {
 			LevelCompletPage page = Page<LevelCompletPage>("LevelCompletePage");
-			page._LCBg = Make("LCBg", 0, 0);
-			page._title = Make("title", 0, 2);
-			page._downBar = Make("downBar", 0, -2.6f);
+			Decor("LCBg", out page._LCBg, out page._title, out page._downBar);
 			page._homebtn = Button("Homebtn", -3, -2);
 			page._moregames = Button("Moregamesbtn", -1, -2);
 			page._retryBtn = Button("Retrybtn", 1, -2);
@@ -118,18 +118,14 @@ public static class Scenes
 		};
 		Engine.scenes["LevelFailPage"] = () => {
 			LevelFailPage page = Page<LevelFailPage>("LevelFailPage");
-			page._LFBg = Make("LFBg", 0, 0);
-			page._title = Make("title", 0, 2);
-			page._downBar = Make("downBar", 0, -2.6f);
+			Decor("LFBg", out page._LFBg, out page._title, out page._downBar);
 			page._homeBtn = Button("homebtn", -2, -2);
 			page._moregames = Button("moregamesbtn", 0, -2);
 			page._retryBtn = Button("Retrybtn", 2, -2);
 		};
 		Engine.scenes["GameWin"] = () => {
 			GameWin page = Page<GameWin>("GameWin");
-			page._GWBg = Make("GWBg", 0, 0);
-			page._title = Make("title", 0, 2);
-			page._downBar = Make("downBar", 0, -2.6f);
+			Decor("GWBg", out page._GWBg, out page._title, out page._downBar);
 			page._homebtn = Button("Homebtn", -1, -2);
 			page._moregames = Button("Moregamesbtn", 1, -2);
 		};
