@@ -48,9 +48,8 @@ public class BIRDCONTROLLER : MonoBehaviour {
         pageResX = Screen.width;
 		
 		float xax = (this.gameObject.transform.position - Camera.main.transform.position).z;
-        // The z offset is thrown away; the limit is x*20+8 times guiControl.zval. If zval is still
-        // 0, xaxisDash is 0 and moves are allowed only in one direction from the centre.
-        xax = this.gameObject.transform.position.x * 20 + 8;
+        // The limit is the bird's depth from the camera times guiControl.zval. If zval is still
+        // 0, xaxisDash is 0 and the bird can't move sideways from the centre.
 		
 		xaxis = (xax);
 		xaxis = xaxis * guiControl.zval;
@@ -96,10 +95,10 @@ public class BIRDCONTROLLER : MonoBehaviour {
 			if(face2Right)
 			{	
 				x = transform.localScale.x;
-				// Adding -x leaves scale.x at 0; because x is a static shared with
+				// Adding -2x mirrors scale.x; because x is a static shared with
 				// BIRDCONTROLLERadv, the right turn restores the value stored most recently by
 				// either class.
-				transform.localScale+=new Vector3(-x,0,0);
+				transform.localScale+=new Vector3(-2*x,0,0);
 				face2Right = false;
 			}
 		}
@@ -112,7 +111,7 @@ public class BIRDCONTROLLER : MonoBehaviour {
 			if(!face2Right)
 			{		
 				
-				transform.localScale+=new Vector3(x,0,0);
+				transform.localScale+=new Vector3(2*x,0,0);
 				face2Right = true;
 			}
 		}

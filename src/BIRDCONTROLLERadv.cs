@@ -51,9 +51,8 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 	        pageResX = Screen.width;
 		
 		float xax = (this.gameObject.transform.position - Camera.main.transform.position).z;
-        // The camera-depth value is overwritten at once; the limit depends only on current x. With
-        // x=1 and zval=2, xax=28 and the limit is 56.
-        xax = this.gameObject.transform.position.x * 20 + 8;
+        // The limit is the bird's depth from the camera times guiControl.zval. With a depth of 10
+        // and zval=2, the limit is 20.
 		xaxis = (xax);
 		xaxis = xaxis * guiControl.zval;
 		xaxisDash = (xax);
@@ -82,12 +81,12 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 		{
 			boosterVarControl.GetComponent<animateFlipAdv>().frames = boosterVarControl.GetComponent<animateFlipAdv>().idleLeft;
 			_obs.GetComponent<animateFlipAdv>().frames = _obs.GetComponent<animateFlipAdv>().flyLeft;
-			// Flipping adds -x to scale.x, making it 0 rather than negative; x is static and
-			// shared with BIRDCONTROLLER, so the later +x restores whatever value was stored last.
+			// Flipping adds -2x to scale.x, mirroring it; x is static and shared with
+			// BIRDCONTROLLER, so the later +2x restores whatever value was stored last.
 			if(face2Right)
 			{	
 				x = transform.localScale.x;
-				transform.localScale+=new Vector3(-x,0,0);
+				transform.localScale+=new Vector3(-2*x,0,0);
 				face2Right = false;
 			}
 		}
@@ -99,7 +98,7 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 			if(!face2Right)
 			{		
 				
-				transform.localScale+=new Vector3(x,0,0);
+				transform.localScale+=new Vector3(2*x,0,0);
 				face2Right = true;
 			}
 		}

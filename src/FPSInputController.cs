@@ -146,8 +146,8 @@ public class FPSInputController : MonoBehaviour {
 					for(int i = 0; i < Input.touchCount; i++){
 						
 					// A button acts only in a touch's first frame, so holding a finger on it does
-					// not repeat the action.
-					if(aTouch.phase == TouchPhase.Began){
+					// not repeat the action, and each touch is checked once, at its own index.
+					if(aTouch.phase == TouchPhase.Began && Input.GetTouch(i).fingerId == aTouch.fingerId){
 							
 					Rect shootingbtn = shootingBtn.GetScreenRect();
 							if(shootingbtn.Contains(Input.GetTouch(i).position))  {

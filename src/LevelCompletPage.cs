@@ -72,6 +72,7 @@ public class LevelCompletPage : MonoBehaviour
 				if(hit.collider.gameObject.name == "Retrybtn") {
 					// Loading reads levelName, so it must be set before the scene is loaded.
 					Loading.levelName = "level" + (Status.currentlevel - 1);
+					Status.currentlevel--;
 					Application.LoadLevel("Loading");
 				}
 				// Names are compared exactly, with capitals as written here, and must match the

@@ -36,6 +36,7 @@ public class Pause : MonoBehaviour
 			if(pHomeBtn.GetScreenRect().Contains(position)&& FPSInputController.Gamepause) {
 				Time.timeScale=1;
 				FPSInputController.Gamepause=false;	
+				Application.LoadLevel("MenuPage");
 		     }
 		
            if(pMoregameBtn.GetScreenRect().Contains(position)&& FPSInputController.Gamepause) {
@@ -46,6 +47,7 @@ public class Pause : MonoBehaviour
 				Time.timeScale=1;
 				FPSInputController.Gamepause=false;
 				Loading.levelName="level"+Status.currentlevel;
+				Application.LoadLevel("Loading");
 			}
 		
 	}

@@ -63,8 +63,8 @@ public class  SelectLevelPage : MonoBehaviour
 
         iTween.ScaleFrom(_homeBtn.gameObject, iTween.Hash(new object[] { "x", 0, "y", 1, "z", 1, "time", 0.5, "delay", 1.2f, "easetype", "easeOutQuint" }));
         iTween.ScaleFrom(_moregames.gameObject, iTween.Hash(new object[] { "x", 0, "y", 1, "z", 1, "time", 0.5, "delay", 1.4f, "easetype", "easeOutQuint" }));
-        iTween.MoveFrom(levels.gameObject, iTween.Hash(new object[] { "x", 10.0f, "time", .4, "delay", .8, "esetype", "easeOutQuint" }));
-        iTween.MoveFrom(nextBtn.gameObject, iTween.Hash(new object[] { "y", -8f, "time", .5, "delay", .8, "esetype", "easeOutQuint" }));
+        iTween.MoveFrom(levels.gameObject, iTween.Hash(new object[] { "x", 10.0f, "time", .4, "delay", .8, "easetype", "easeOutQuint" }));
+        iTween.MoveFrom(nextBtn.gameObject, iTween.Hash(new object[] { "y", -8f, "time", .5, "delay", .8, "easetype", "easeOutQuint" }));
 
         // A saved count of N hides locks 2 to N; a missing key reads as 0, so all locks stay on
         // and level 1 is never locked.

@@ -103,6 +103,17 @@ public class JobTests
 		Assert.Equal(1, Status.zombieCount);
 		Assert.Null(GameObject.Find("Zombie1"));
 		Assert.Contains(GUI.drawn, label => label.StartsWith("label 100 "));
+
+		// Two fingers land together, one on the button, then a third lands while it is held.
+		Start("level1");
+		Vector2 button = GameObject.Find("ShootingBtn").guiTexture.GetScreenRect().center;
+		Input.touches = new[] { new Touch { fingerId = 0, position = button }, new Touch { fingerId = 1 } };
+		Steps.Frame();
+		Input.touches = new[] { new Touch { fingerId = 0, position = button, phase = TouchPhase.Stationary }, new Touch { fingerId = 2 } };
+		Steps.Frame();
+		Input.touches = new Touch[0];
+		Assert.Equal(0, Status.zombieCount);
+		Assert.Equal(50, DummyTarget.health);
 	}
 
 	[Fact]
@@ -118,6 +129,25 @@ public class JobTests
 		Run("click:PausePageBtn", "click:PRestBtn");
 		Assert.Contains("scene Loading loaded", printed.ToString());
 		Assert.Equal("level3", Scene);
+		foreach (string[] pair in new[] { new[] { "PRestBtn", "Loading" }, new[] { "PHomeBtn", "MenuPage" } })
+		{
+			Start("level3", level: 3);
+			Run("click:PausePageBtn");
+			SlideOnto(pair[0]);
+			Assert.Contains("scene " + pair[1] + " loaded", printed.ToString());
+		}
+	}
+
+	/// <summary>A finger that lands beside a pause page button and slides onto it.</summary>
+	static void SlideOnto(string button)
+	{
+		Input.mousePosition = Vector2.zero;
+		Input.mouseHeld = true;
+		Steps.Frame();
+		Input.mousePosition = GameObject.Find(button).guiTexture.GetScreenRect().center;
+		Run("wait:2");
+		Input.mouseHeld = false;
+		Run("wait:2");
 	}
 
 	[Theory]
@@ -148,6 +178,7 @@ public class JobTests
 		Start("LevelCompletePage", level: 2);
 		Run("click:Retrybtn");
 		Assert.Equal("level2", Scene);
+		Assert.Equal(2, Status.currentlevel);
 	}
 
 	[Fact]
@@ -183,11 +214,13 @@ public class JobTests
 		Run("hold:1");
 		Assert.Equal(Camera.main.orthographicSize / 2, bird.position.y);
 		Run("axis:-1:0.5");
-		Assert.InRange(bird.position.x, -0.5f, -0.3f);
-		Assert.Equal(0, bird.localScale.x);
+		Assert.InRange(bird.position.x, -1.6f, -1.4f);
+		Assert.Equal(-1, bird.localScale.x);
 		Run("axis:1:0.5");
-		Assert.InRange(bird.position.x, 1f, 1.2f);
+		Assert.InRange(bird.position.x, -0.1f, 0.1f);
 		Assert.Equal(1, bird.localScale.x);
+		Run("axis:1:34");
+		Assert.InRange(bird.position.x, 100f, 100.1f);
 	}
 
 	[Fact]
