@@ -41,7 +41,7 @@ public static class Steps
 	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
 
 	/// <summary>Where NAME shows on screen: its GUITexture's rect, or its box seen through Main Camera.</summary>
-	static Vector2 Where(string name)
+	public static Vector2 Where(string name)
 	{
 		GameObject o = GameObject.Find(name);
 		if (o == null) throw new ArgumentException(name + " isn't in the scene");

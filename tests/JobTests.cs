@@ -106,7 +106,7 @@ public class JobTests
 
 		// Two fingers land together, one on the button, then a third lands while it is held.
 		Start("level1");
-		Vector2 button = GameObject.Find("ShootingBtn").guiTexture.GetScreenRect().center;
+		Vector2 button = Steps.Where("ShootingBtn");
 		Input.touches = new[] { new Touch { fingerId = 0, position = button }, new Touch { fingerId = 1 } };
 		Steps.Frame();
 		Input.touches = new[] { new Touch { fingerId = 0, position = button, phase = TouchPhase.Stationary }, new Touch { fingerId = 2 } };
@@ -144,10 +144,9 @@ public class JobTests
 		Input.mousePosition = Vector2.zero;
 		Input.mouseHeld = true;
 		Steps.Frame();
-		Input.mousePosition = GameObject.Find(button).guiTexture.GetScreenRect().center;
+		Input.mousePosition = Steps.Where(button);
 		Run("wait:2");
 		Input.mouseHeld = false;
-		Run("wait:2");
 	}
 
 	[Theory]
