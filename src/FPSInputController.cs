@@ -27,7 +27,7 @@ public class FPSInputController : MonoBehaviour {
 	 private GUITexture zommingBtn;					// zommingBtn
 	 private GUITexture pausePageBtn;					// pausePageBtn 
 	 private GUITexture bulletReloadBtn;				// bulletReloadBtn 
-	 private GUITexture gunReloadBtn;					// gunReloadBtn 
+	 private GUITexture gunChangeBtn;					// gunChangeBtn 
 	public GUITexture healthBar;						// healthBar 
 	private GUITexture healthSymbol;					//healthSymbol 
 
@@ -104,8 +104,8 @@ public class FPSInputController : MonoBehaviour {
 		bulletReloadBtn = GameObject.Find("BulletReloadBtn").guiTexture;				
 			bulletReloadBtn.pixelInset = new Rect(0,0, Screen.width/17,Screen.width/17);  
 		
-		gunReloadBtn = GameObject.Find("GunChangeBtn").guiTexture;					
-			gunReloadBtn.pixelInset = new Rect(0,0, Screen.width/15,Screen.width/15);  
+		gunChangeBtn = GameObject.Find("GunChangeBtn").guiTexture;					
+			gunChangeBtn.pixelInset = new Rect(0,0, Screen.width/15,Screen.width/15);  
 		
 		healthBar = GameObject.Find("HealthBar").guiTexture;						//health bar 
 			healthBar.pixelInset = new Rect(0,0, Screen.width/3.5f,Screen.width/17);  
@@ -166,18 +166,18 @@ public class FPSInputController : MonoBehaviour {
 							gunHanddle.Reload();		// calling character sniper for reload bullets
 						}
 							
-							Rect gunreloadbtn = gunReloadBtn.GetScreenRect();
-							if(gunreloadbtn.Contains(Input.GetTouch(i).position))  {
+							Rect gunchangebtn = gunChangeBtn.GetScreenRect();
+							if(gunchangebtn.Contains(Input.GetTouch(i).position))  {
 							gunHanddle.SwitchGun();					// calling character sniper for changing weapon
 						}
 					}
 				}
 			}
-				var dircDir =  touchMove.OnDragDirection(true);
-				FPSmotor.Aim(dircDir);						// calling aim funcion from character motor for rotation
+				var aimDir =  touchMove.OnDragDirection(true);
+				FPSmotor.Aim(aimDir);						// calling aim funcion from character motor for rotation
 
-				var dirc =  touchMove.OnTouchDirection(false);
-				FPSmotor.Move(new Vector3(dirc.x, 0.0f, dirc.y));			// calling charcter motor for moving character
+				var moveDir =  touchMove.OnTouchDirection(false);
+				FPSmotor.Move(new Vector3(moveDir.x, 0.0f, moveDir.y));			// calling charcter motor for moving character
 				FPSmotor.Jump(Input.GetButton ("Jump"));
 
 			// The bar's width in pixels equals DummyTarget.health, so a health of 80 draws an 80
