@@ -16,7 +16,7 @@ public class BIRDCONTROLLER : MonoBehaviour {
     public float height;
     public float pageResX;
 	public static float x;
-	int counter2=0;
+	int audioCounter=0;
 	
 	public static GameObject boosterVarControl;
 	public static bool r=false;
@@ -47,24 +47,22 @@ public class BIRDCONTROLLER : MonoBehaviour {
 		
         pageResX = Screen.width;
 		
-		float xax = (this.gameObject.transform.position - Camera.main.transform.position).z;
+		float depth = (this.gameObject.transform.position - Camera.main.transform.position).z;
         // The limit is the bird's depth from the camera times guiControl.zval. If zval is still
         // 0, xaxisDash is 0 and the bird can't move sideways from the centre.
 		
-		xaxis = (xax);
-		xaxis = xaxis * guiControl.zval;
+		xaxis = depth * guiControl.zval;
 		
-		xaxisDash = (xax);
-		xaxisDash = xaxisDash * guiControl.zval;
+		xaxisDash = depth * guiControl.zval;
 		 // Flight needs both fly and birdBool, unlike the adv version; every frame it forces
 		 // upward velocity BirdSpeed with gravity on.
 		 if (BIRDCONTROLLER.fly == true && mainHandler.birdBool == true)
 		{			
-			// counter2 makes the audio source turn on just once, the first frame that flying is
+			// audioCounter makes the audio source turn on just once, the first frame that flying is
 			// allowed, and it is never turned off here.
-			if(counter2==0)
+			if(audioCounter==0)
 			{
-				counter2=counter2+1;
+				audioCounter=audioCounter+1;
 				GetComponent<AudioSource>().enabled=true;
 			}			
 			

@@ -50,13 +50,11 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 		
 	        pageResX = Screen.width;
 		
-		float xax = (this.gameObject.transform.position - Camera.main.transform.position).z;
+		float depth = (this.gameObject.transform.position - Camera.main.transform.position).z;
         // The limit is the bird's depth from the camera times guiControl.zval. With a depth of 10
         // and zval=2, the limit is 20.
-		xaxis = (xax);
-		xaxis = xaxis * guiControl.zval;
-		xaxisDash = (xax);
-		xaxisDash = xaxisDash * guiControl.zval;
+		xaxis = depth * guiControl.zval;
+		xaxisDash = depth * guiControl.zval;
 		
 		
       // fly takes priority: while it is set, an upward velocity of BirdSpeed is forced every
