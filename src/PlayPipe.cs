@@ -9,7 +9,7 @@ public class PlayPipe : MonoBehaviour
 	
 	float speed = 100f;
 	
-	int counter1=0;
+	int collisionCount=0;
 
 	
 	public GameObject zombie;
@@ -37,10 +37,10 @@ public class PlayPipe : MonoBehaviour
 	}
     void OnCollisionEnter(Collision coll)
     {
-        counter1 = counter1 + 1;
-        // counter1 is never reset, so only the first collision of this object's life is handled;
-        // if that one is not with the Player, later Player hits are ignored.
-        if (counter1 == 1)
+        collisionCount = collisionCount + 1;
+        // collisionCount is never reset, so only the first collision of this object's life is
+        // handled; if that one is not with the Player, later Player hits are ignored.
+        if (collisionCount == 1)
         {
             if (coll.gameObject.tag == "Player")
             {

@@ -44,7 +44,7 @@ public class  SelectLevelPage : MonoBehaviour
     /// <summary>
     /// Paging allows clickCount from 0 down to -3, which makes four pages.
     /// </summary>
-    private int totallevels = 4;
+    private int totalPages = 4;
     /// <summary>
     /// World units the card strip moves per page; page -3 puts the strip at x = -30.
     /// </summary>
@@ -199,7 +199,7 @@ public class  SelectLevelPage : MonoBehaviour
                 {
                     this.clickCount--;
                     // A forward tap always lowers the count, so this test is always true.
-                    if (this.clickCount < this.totallevels - 1)
+                    if (this.clickCount < this.totalPages - 1)
                     {
                         this.prewBtn.gameObject.SetActive(true);
                         print("clickCount...." + this.clickCount);
