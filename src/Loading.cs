@@ -39,10 +39,9 @@ public class Loading : MonoBehaviour
         this.angle += 100f * Time.deltaTime;
         // Progress runs from 0 to 1; min is bumped once per frame while it stays at or below that
         // progress.
-        float streamProgressForLevel = Application.GetStreamProgressForLevel(levelName);
-        if (this.min <= streamProgressForLevel)
+        if (this.min <= Application.GetStreamProgressForLevel(levelName))
         {
-            (this.min)++;
+            this.min++;
         }
         // Once the scene is fully streamed this starts a new wait coroutine every frame, so
         // several loads may be queued.

@@ -38,7 +38,7 @@ public class ZombieTarget : MonoBehaviour
 	IEnumerator wait()
 	{
 		// Waits 3 seconds before changing scene.
-		yield return new WaitForSeconds(3.000000f);
+		yield return new WaitForSeconds(3f);
 		if(lvlCompleteBool)
 		{
 		Application.LoadLevel("LevelCompletePage");
