@@ -22,20 +22,20 @@ public class BIRDCONTROLLER : MonoBehaviour {
 	public static bool r=false;
     public GameObject _boneEffectParticle;
     GameObject _boneEffect;
-    GameObject _obs;
+    GameObject _bird;
     GameObject _controlRef;
     public int digitValue;
 
     // Use this for initialization
     void Start () {
-        _obs = gameObject;
+        _bird = gameObject;
 
         // Needs mainHandler.bird to be assigned before this Start runs; it switches physics on for
         // that bird.
         mainHandler.bird.gameObject.GetComponent<Rigidbody>().isKinematic = false;
         _controlRef = gameObject;
         pageResX = Screen.width;
-        _obs.GetComponent<animateFlip>().frames = _obs.GetComponent<animateFlip>().idleLeft;
+        _bird.GetComponent<animateFlip>().frames = _bird.GetComponent<animateFlip>().idleLeft;
         boosterVarControl = GameObject.FindGameObjectWithTag("Player");
         guiControl.buttonwidth = 0;
 	}
@@ -80,16 +80,16 @@ public class BIRDCONTROLLER : MonoBehaviour {
 		
             GetComponent<Rigidbody>().useGravity = false;
 		
-			_obs.GetComponent<animateFlip>().frame = 0;
+			_bird.GetComponent<animateFlip>().frame = 0;
 		}
 		
 		
-		birdHeight=_obs.transform.position.y;
+		birdHeight=_bird.transform.position.y;
 		
 		if(BIRDCONTROLLER.left)
 		{
 			boosterVarControl.GetComponent<animateFlip>().frames = boosterVarControl.GetComponent<animateFlip>().idleLeft;
-			_obs.GetComponent<animateFlip>().frames = _obs.GetComponent<animateFlip>().flyLeft;
+			_bird.GetComponent<animateFlip>().frames = _bird.GetComponent<animateFlip>().flyLeft;
 			if(face2Right)
 			{	
 				x = transform.localScale.x;
@@ -105,7 +105,7 @@ public class BIRDCONTROLLER : MonoBehaviour {
 		{
 			
 			boosterVarControl.GetComponent<animateFlip>().frames = boosterVarControl.GetComponent<animateFlip>().idleRight;
-			_obs.GetComponent<animateFlip>().frames = _obs.GetComponent<animateFlip>().flyRight;
+			_bird.GetComponent<animateFlip>().frames = _bird.GetComponent<animateFlip>().flyRight;
 			if(!face2Right)
 			{		
 				
@@ -119,23 +119,23 @@ public class BIRDCONTROLLER : MonoBehaviour {
 		// Moves 3 units per second while the position is still inside ±xaxisDash.
 		if(BIRDCONTROLLER.button_pressed_left)
 		 {
-			if(_obs.transform.position.x>-xaxisDash)
+			if(_bird.transform.position.x>-xaxisDash)
 			
-		_obs.transform.Translate(-3.0f*Time.deltaTime,0,0);
+		_bird.transform.Translate(-3.0f*Time.deltaTime,0,0);
 		
 		}
 		
 		if(BIRDCONTROLLER.button_pressed_right)
 		 {
-			if(_obs.transform.position.x<xaxisDash)
-				_obs.transform.Translate(3.0f*Time.deltaTime,0,0);
+			if(_bird.transform.position.x<xaxisDash)
+				_bird.transform.Translate(3.0f*Time.deltaTime,0,0);
 			
 		}
 		
 		// The bird is clamped to half of the camera's orthographic size.
 		if(birdHeight>=(Camera.main.orthographicSize/2)) {
 			
-			_obs.transform.position=new Vector3(_obs.transform.position.x,Camera.main.orthographicSize/2,_obs.transform.position.z);
+			_bird.transform.position=new Vector3(_bird.transform.position.x,Camera.main.orthographicSize/2,_bird.transform.position.z);
 		}
 				
 	}
@@ -144,7 +144,7 @@ public class BIRDCONTROLLER : MonoBehaviour {
     {
         _boneEffect = (GameObject)Instantiate(_boneEffectParticle);
         _boneEffect.SetActive(true);
-        _boneEffect.transform.position = _obs.transform.position;
+        _boneEffect.transform.position = _bird.transform.position;
 
         yield return new WaitForSeconds(_sec);
         Destroy(_boneEffect.gameObject);

@@ -23,7 +23,7 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 	public static bool r=false;
 	
 	GameObject _boneEffect;
-	GameObject _obs;
+	GameObject _bird;
 	GameObject _controlRef;
 	public int digitValue;
 
@@ -31,14 +31,14 @@ public class BIRDCONTROLLERadv : MonoBehaviour
   
     void Start()
     {
-        _obs = gameObject;
+        _bird = gameObject;
 
         // Reads the shared tinyBird from mainHandler, so that reference must be set before this
         // Start runs.
         mainHandler.tinyBird.gameObject.GetComponent<Rigidbody>().isKinematic = false;
         _controlRef = gameObject;
         pageResX = Screen.width;
-        _obs.GetComponent<animateFlipAdv>().frames = _obs.GetComponent<animateFlipAdv>().idleLeft;
+        _bird.GetComponent<animateFlipAdv>().frames = _bird.GetComponent<animateFlipAdv>().idleLeft;
         boosterVarControl = GameObject.FindGameObjectWithTag("Player");
         guiControl.buttonwidth = 0;
     }
@@ -69,16 +69,16 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 		{
 			
            GetComponent<Rigidbody>().useGravity = false;
-			_obs.GetComponent<animateFlipAdv>().frame = 0;
+			_bird.GetComponent<animateFlipAdv>().frame = 0;
 		}
 		
 		
-		birdHeight=_obs.transform.position.y;
+		birdHeight=_bird.transform.position.y;
 		
 		if(BIRDCONTROLLERadv.left)
 		{
 			boosterVarControl.GetComponent<animateFlipAdv>().frames = boosterVarControl.GetComponent<animateFlipAdv>().idleLeft;
-			_obs.GetComponent<animateFlipAdv>().frames = _obs.GetComponent<animateFlipAdv>().flyLeft;
+			_bird.GetComponent<animateFlipAdv>().frames = _bird.GetComponent<animateFlipAdv>().flyLeft;
 			// Flipping adds -2x to scale.x, mirroring it; x is static and shared with
 			// BIRDCONTROLLER, so the later +2x restores whatever value was stored last.
 			if(face2Right)
@@ -92,7 +92,7 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 		if(BIRDCONTROLLERadv.right)
 		{
 			boosterVarControl.GetComponent<animateFlipAdv>().frames = boosterVarControl.GetComponent<animateFlipAdv>().idleRight;
-			_obs.GetComponent<animateFlipAdv>().frames =_obs.GetComponent<animateFlipAdv>().flyRight;
+			_bird.GetComponent<animateFlipAdv>().frames =_bird.GetComponent<animateFlipAdv>().flyRight;
 			if(!face2Right)
 			{		
 				
@@ -106,14 +106,14 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 		// x stays inside ±xaxisDash.
 		if(BIRDCONTROLLERadv.button_pressed_left)
 		 {
-			if(_obs.transform.position.x>-xaxisDash)
-		_obs.transform.Translate(-3.0f*Time.deltaTime,0,0);
+			if(_bird.transform.position.x>-xaxisDash)
+		_bird.transform.Translate(-3.0f*Time.deltaTime,0,0);
 		}
 		
 		if(BIRDCONTROLLERadv.button_pressed_right)
 		 {
-			if(_obs.transform.position.x<xaxisDash)
-				_obs.transform.Translate(3.0f*Time.deltaTime,0,0);
+			if(_bird.transform.position.x<xaxisDash)
+				_bird.transform.Translate(3.0f*Time.deltaTime,0,0);
 			
 		}
 		
@@ -121,7 +121,7 @@ public class BIRDCONTROLLERadv : MonoBehaviour
 		// on screen.
 		if(birdHeight>=(Camera.main.orthographicSize/2)) {
 			
-			_obs.transform.position=new Vector3(_obs.transform.position.x,Camera.main.orthographicSize/2,_obs.transform.position.z);
+			_bird.transform.position=new Vector3(_bird.transform.position.x,Camera.main.orthographicSize/2,_bird.transform.position.z);
 		}
 		
 	}
@@ -135,7 +135,7 @@ public class BIRDCONTROLLERadv : MonoBehaviour
     {
         _boneEffect = (GameObject)Instantiate(_boneEffectParticle);
         _boneEffect.SetActive(true);
-        _boneEffect.transform.position = _obs.transform.position;
+        _boneEffect.transform.position = _bird.transform.position;
 
         yield return new WaitForSeconds(_sec);
         Destroy(_boneEffect.gameObject);
