@@ -137,7 +137,7 @@ public class FPSInputController : MonoBehaviour {
 		 // Pause-page buttons are checked only here, through the left mouse button, so they still
 		 // respond while Gamepause blocks the touch buttons below.
 		 if(Input.GetMouseButtonDown(0)){
-			MovingControls(Input.mousePosition);
+			PausePageControls(Input.mousePosition);
 		}
 
 		if(!Gamepause) {
@@ -190,7 +190,7 @@ public class FPSInputController : MonoBehaviour {
 	
 
 
-	void MovingControls(Vector2 position){  													// for computer	
+	void PausePageControls(Vector2 position){  													// for computer	
 
 			print("pause button clicked..111");
 			Rect btnRect = pausePageBtn.GetScreenRect();

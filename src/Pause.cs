@@ -23,7 +23,7 @@ public class Pause : MonoBehaviour
 		pCloseBtn.pixelInset=new Rect(0,0,Screen.width/8,Screen.width/8);
 	}
 
-	void MovingControls(Vector2 position){
+	void PausePageControls(Vector2 position){
 	// Every button also requires Gamepause, so touches are ignored while play runs.
 	if(pCloseBtn.GetScreenRect().Contains(position)&& FPSInputController.Gamepause) {
 			print("pause page ....."+Time.timeScale);
@@ -56,7 +56,7 @@ public class Pause : MonoBehaviour
 		// GetMouseButton is true every frame the button is held, so clearing Gamepause stops close
 		// from re-running on later frames.
 		if(Input.GetMouseButton(0)) {
-			MovingControls(Input.mousePosition);
+			PausePageControls(Input.mousePosition);
 		}
 	}
 }
